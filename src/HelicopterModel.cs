@@ -3,7 +3,6 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -373,7 +372,7 @@ namespace TellaNo
             vbLines = new VertexBuffer(device, typeof(VertexPositionNormal), outlineVpn.Count(), BufferUsage.WriteOnly);
             vbLines.SetData<VertexPositionNormal>(outlineVpn);
 
-            ib = new IndexBuffer(device, typeof(short), indices.Count(), BufferUsage.WriteOnly);
+            ib = new IndexBuffer(device, IndexElementSize.SixteenBits, indices.Count(), BufferUsage.WriteOnly);
             ib.SetData<short>(indices);
         }
 

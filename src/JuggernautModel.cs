@@ -780,7 +780,7 @@ namespace TellaNo
             vb.SetData(vpn);
             vbLines = new VertexBuffer(device, typeof(VertexPositionNormal), outlineVpn.Count(), BufferUsage.WriteOnly);
             vbLines.SetData(outlineVpn);
-            ib = new IndexBuffer(device, typeof(short), indices.Count(), BufferUsage.WriteOnly);
+            ib = new IndexBuffer(device, IndexElementSize.SixteenBits, indices.Count(), BufferUsage.WriteOnly);
             ib.SetData(indices);
         }
 

@@ -676,7 +676,7 @@ namespace TellaNo
 
             // The index buffer holds one short per vertex, so it must be rebuilt if the vertex
             // count changes.
-            ib = new IndexBuffer(device, typeof(short), indices.Count(), BufferUsage.WriteOnly);
+            ib = new IndexBuffer(device, IndexElementSize.SixteenBits, indices.Count(), BufferUsage.WriteOnly);
             ib.SetData(indices);
         }
 

@@ -1389,27 +1389,27 @@ namespace TellaNo
             // DrawUserIndexedPrimitives.
             vbPlanet = new VertexBuffer(device, typeof(VertexPositionNormal), planetVpn.Count(), BufferUsage.WriteOnly);
             vbPlanet.SetData<VertexPositionNormal>(planetVpn);
-            ibPlanet = new IndexBuffer(device, typeof(short), planetIndices.Count(), BufferUsage.WriteOnly);
+            ibPlanet = new IndexBuffer(device, IndexElementSize.SixteenBits, planetIndices.Count(), BufferUsage.WriteOnly);
             ibPlanet.SetData<short>(planetIndices);
 
             vbSkyDome = new VertexBuffer(device, typeof(VertexPositionNormal), skyDomeVpn.Count(), BufferUsage.WriteOnly);
             vbSkyDome.SetData<VertexPositionNormal>(skyDomeVpn);
-            ibSkyDome = new IndexBuffer(device, typeof(short), skyDomeIndices.Count(), BufferUsage.WriteOnly);
+            ibSkyDome = new IndexBuffer(device, IndexElementSize.SixteenBits, skyDomeIndices.Count(), BufferUsage.WriteOnly);
             ibSkyDome.SetData<short>(skyDomeIndices);
 
             vbSkyTriTop = new VertexBuffer(device, typeof(VertexPositionNormal), skyTriTopVpn.Count(), BufferUsage.WriteOnly);
             vbSkyTriTop.SetData<VertexPositionNormal>(skyTriTopVpn);
-            ibSkyTriTop = new IndexBuffer(device, typeof(short), skyTriTopIndices.Count(), BufferUsage.WriteOnly);
+            ibSkyTriTop = new IndexBuffer(device, IndexElementSize.SixteenBits, skyTriTopIndices.Count(), BufferUsage.WriteOnly);
             ibSkyTriTop.SetData<short>(skyTriTopIndices);
 
             vbSkyTriBot = new VertexBuffer(device, typeof(VertexPositionNormal), skyTriBotVpn.Count(), BufferUsage.WriteOnly);
             vbSkyTriBot.SetData<VertexPositionNormal>(skyTriBotVpn);
-            ibSkyTriBot = new IndexBuffer(device, typeof(short), skyTriBotIndices.Count(), BufferUsage.WriteOnly);
+            ibSkyTriBot = new IndexBuffer(device, IndexElementSize.SixteenBits, skyTriBotIndices.Count(), BufferUsage.WriteOnly);
             ibSkyTriBot.SetData<short>(skyTriBotIndices);
 
             vbSkyTriSide = new VertexBuffer(device, typeof(VertexPositionNormal), skyTriSideVpn.Count(), BufferUsage.WriteOnly);
             vbSkyTriSide.SetData<VertexPositionNormal>(skyTriSideVpn);
-            ibSkyTriSide = new IndexBuffer(device, typeof(short), skyTriSideIndices.Count(), BufferUsage.WriteOnly);
+            ibSkyTriSide = new IndexBuffer(device, IndexElementSize.SixteenBits, skyTriSideIndices.Count(), BufferUsage.WriteOnly);
             ibSkyTriSide.SetData<short>(skyTriSideIndices);
         }
 

@@ -283,10 +283,10 @@ namespace TellaNo
             }
             #endregion playerVehicles
             #region gameDuration
-            // Durations are in seconds; index 0 stores 150 although the menu text reads 3 Min.
+            // Durations are in seconds.
             if (currentDuration == 0)
             {
-                ScreenManager.options.GameDuration = 150;
+                ScreenManager.options.GameDuration = 180;
             }
             if (currentDuration == 1)
             {
