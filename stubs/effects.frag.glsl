@@ -1,0 +1,8 @@
+// "PointSprites" (Effect "effects"), pixel stage: the sprite's texture, xTexture.
+uniform sampler2D xTextureSampler;
+varying vec2 vTexCoord;
+
+void main()
+{
+    gl_FragColor = texture2D(xTextureSampler, vTexCoord);
+}

@@ -1,0 +1,7 @@
+// "Simplest" (Effect "shader"), pixel stage.
+varying vec4 vColour;
+
+void main()
+{
+    gl_FragColor = vColour;
+}
