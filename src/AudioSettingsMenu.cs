@@ -46,8 +46,9 @@ namespace TellaNo
         void applyMenuItemSelected(object sender, PlayerIndexEventArgs e)
         {
             // The volume reaches options only here; Back leaves options unchanged. A new menu
-            // always starts at 100.
+            // always starts at 100. The music playing now takes it at once, at the title's level.
             ScreenManager.options.MusicVolume = musicVolume;
+            Microsoft.Xna.Framework.Media.MediaPlayer.Volume = 0.5f * musicVolume / 100;
             return;
         }
       

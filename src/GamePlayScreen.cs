@@ -402,7 +402,7 @@ namespace TellaNo
                     PlayerUpdate(gameTime);
                     if (songStart == false)
                     {
-                        MediaPlayer.Volume = 0.5f;
+                        MediaPlayer.Volume = 0.5f * ScreenManager.options.MusicVolume / 100;
                         MediaPlayer.Play(StrategicAerialBombardment);
                         songStart = true;
                     }
@@ -527,7 +527,7 @@ namespace TellaNo
                 // When the screen is inactive, the music is turned down and the viewports are
                 // marked for rebuilding on return.
                 updated = false;
-                MediaPlayer.Volume = 0.2f;
+                MediaPlayer.Volume = 0.2f * ScreenManager.options.MusicVolume / 100;
             }
             // The score limit is checked even while the screen is inactive. Indexing by player
             // count relies on VehicleList holding exactly one vehicle per player, in player order.

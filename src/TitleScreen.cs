@@ -51,7 +51,7 @@ namespace TellaNo
 
             MediaPlayer.Play(PropheticArmy);
             // MediaPlayer volume is global, so this level stays in effect for later songs.
-            MediaPlayer.Volume = 0.5f;
+            MediaPlayer.Volume = 0.5f * ScreenManager.options.MusicVolume / 100;
 
             fontPosition = new Vector2(ScreenManager.GraphicsDevice.Viewport.Width / 2, 
                                         ScreenManager.GraphicsDevice.Viewport.Height/2);
