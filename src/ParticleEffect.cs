@@ -78,6 +78,8 @@ namespace TellaNo
 
                 // Moves the particle, and retires it once its lifespan is over.
                 particle.Update(now);
+                if (!particle.IsAlive)
+                    continue;
 
                 float age = MathHelper.Clamp((float)((now - particle.Inception) / particle.Lifespan), 0, 1);
                 foreach (Modifier modifier in Modifiers)
