@@ -279,7 +279,7 @@ namespace TellaNo
                 {
                     Vector3 trailPos = trail.position;
                     trailArray[i++] = new VertexPositionTexture(trailPos, new Vector2(1, 1));
-                    trailArray[i++] = new VertexPositionTexture(trailPos, new Vector2(1, 0));
+                    trailArray[i++] = new VertexPositionTexture(trailPos, new Vector2(0, 0));
                     trailArray[i++] = new VertexPositionTexture(trailPos, new Vector2(1, 0));
                     trailArray[i++] = new VertexPositionTexture(trailPos, new Vector2(1, 1));
                     trailArray[i++] = new VertexPositionTexture(trailPos, new Vector2(0, 1));

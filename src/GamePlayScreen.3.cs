@@ -101,7 +101,7 @@ namespace TellaNo
                     position = trail.position;
                     
                     pointList[x++] = new VertexPositionTexture(position, new Vector2(1, 1));
-                    pointList[x++] = new VertexPositionTexture(position, new Vector2(1, 0));
+                    pointList[x++] = new VertexPositionTexture(position, new Vector2(0, 0));
                     pointList[x++] = new VertexPositionTexture(position, new Vector2(1, 0));
 
                     pointList[x++] = new VertexPositionTexture(position, new Vector2(1, 1));
