@@ -1,3 +1,4 @@
+// Stand-in for the missing .fx source, which mgcb cannot compile here; Content.targets wraps it.
 // "PointSprites" (Effect "effects"), vertex stage: all six vertices of a sprite sit at its centre;
 // the texture coordinate picks the corner of a quad of side xPointSpriteSize facing the camera.
 uniform vec4 vs_uniforms_vec4[15];

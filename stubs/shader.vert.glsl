@@ -1,3 +1,4 @@
+// Stand-in for the missing .fx source, which mgcb cannot compile here; Content.targets wraps it.
 // "Simplest" (Effect "shader"), vertex stage: World, then xViewProjection; the vertex's colour lit
 // by a point light at xLightPos scaled by xLightPower, plus xAmbient.
 uniform vec4 vs_uniforms_vec4[11];
