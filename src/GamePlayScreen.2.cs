@@ -294,7 +294,7 @@ namespace TellaNo
                     string oneScore = "Player 1 Health :" + player1.health;
 
                     ScreenManager.SpriteBatch.Begin();
-                    ScreenManager.SpriteBatch.DrawString(HUDFont1, oneScore, new Vector2(defaultViewport.Width / 2, ScreenManager.options.ResolutionHeight + 20), Color.Red);
+                    ScreenManager.SpriteBatch.DrawString(HUDFont1, oneScore, new Vector2(defaultViewport.Width / 2, defaultViewport.Height - 50), Color.Red);
                     ScreenManager.SpriteBatch.End();
                 }
 

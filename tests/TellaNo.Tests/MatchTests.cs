@@ -1,5 +1,6 @@
 using System.Linq;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Xunit;
@@ -81,6 +82,27 @@ namespace TellaNo.Tests
 
                 manager.AddScreen(new TitleScreen(), PlayerIndex.One);
                 Assert.Equal(0, MediaPlayer.Volume);
+            });
+        }
+
+        [Fact]
+        public void HealthLabelsShowWholeInsideTheWindow()
+        {
+            TestGame.Run((game, manager) =>
+            {
+                // The longest label, with a Juggernaut's health, fits the 200 pixels it is
+                // given at the right, and score rows 25 pixels apart do not overlap.
+                Assert.InRange(manager.HUDfont1.MeasureString("Player 4 Health : 150").X, 0, 199);
+                Assert.InRange(manager.HUDfont1.LineSpacing, 0, 25);
+
+                manager.options.NumberOfPlayers = 1;
+                manager.AddScreen(new GamePlayScreen(), PlayerIndex.One);
+                game.RunOneFrame();
+                manager.Draw(TestGame.Time(1, 1 / 60.0));
+                Viewport window = manager.GraphicsDevice.Viewport;
+                var band = new Color[window.Width * 30];
+                manager.GraphicsDevice.GetBackBufferData(new Rectangle(0, window.Height - 50, window.Width, 30), band, 0, band.Length);
+                Assert.Contains(Color.Red, band);
             });
         }
     }
