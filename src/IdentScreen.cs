@@ -61,10 +61,11 @@ namespace TellaNo
         }
 
         /// <summary>
-        /// Unloads the Ident Screens content
+        /// Stops the video and unloads the Ident Screens content
         /// </summary>
         public override void UnloadContent()
         {
+            videoPlayer.Stop();
             content.Unload();
         }
 
@@ -137,7 +138,7 @@ namespace TellaNo
             {
                 spriteBatch.Draw(frame,
                                  new Rectangle(0, 0, ScreenManager.GraphicsDevice.Viewport.Width, ScreenManager.GraphicsDevice.Viewport.Height),
-                                 Color.White);
+                                 color);
             }
 
             spriteBatch.End();

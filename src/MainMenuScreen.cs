@@ -34,6 +34,7 @@ namespace TellaNo
             MenuItems.Add(playGameMenuItem);
             MenuItems.Add(optionsMenuItem);
             MenuItems.Add(creditsMenuItem);
+            MenuItems.Add(networkMenuItem);
             MenuItems.Add(exitMenuItem);
         }
 

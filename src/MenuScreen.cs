@@ -70,6 +70,11 @@ namespace TellaNo
             base.LoadContent();
         }
 
+        public override void UnloadContent()
+        {
+            content.Unload();
+        }
+
         /// <summary>
         /// Responds to user input, changing the selected entry and accepting
         /// or cancelling the menu.

@@ -38,14 +38,14 @@ namespace TellaNo
         void QuitGameMenuItemSelected(object sender, PlayerIndexEventArgs e)
         {
             MediaPlayer.Stop();
-            // The loop variable is never used: each pass calls ExitScreen on this pause screen,
-            // once for every screen the manager holds.
+            // Every screen the manager holds exits, the game and the menus beneath it included.
             foreach (GameScreen s in ScreenManager.GetScreens())
             {
-                ExitScreen();
+                s.ExitScreen();
             }
-            // The title screen is added after the pause screen starts exiting, so it opens for the
-            // player who controlled the pause menu.
+            // As after the ident, the background screen is added first so that it sits beneath the
+            // title screen, which opens for the player who controlled the pause menu.
+            ScreenManager.AddScreen(new BackgroundScreen(), null);
             ScreenManager.AddScreen(new TitleScreen(), ControllingPlayer);
         }
     }

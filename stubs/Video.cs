@@ -17,6 +17,10 @@ namespace TellaNo
         {
         }
 
+        public void Stop()
+        {
+        }
+
         /// <summary>
         /// There is no frame to give.
         /// </summary>

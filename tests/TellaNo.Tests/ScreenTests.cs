@@ -44,6 +44,30 @@ namespace TellaNo.Tests
         }
 
         [Fact]
+        public void QuitToTitleEndsTheGameAndEveryScreenBeneathIt()
+        {
+            TestGame.Run((game, manager) =>
+            {
+                var menu = new MainMenuScreen();
+                manager.AddScreen(menu, PlayerIndex.One);
+                manager.options.NumberOfPlayers = 1;
+                var match = new GamePlayScreen();
+                manager.AddScreen(match, PlayerIndex.One);
+                var pause = new PauseMenuScreen();
+                manager.AddScreen(pause, PlayerIndex.One);
+
+                // Two down is Quit To Title.
+                pause.HandleInput(TestGame.Press(Keys.Down));
+                pause.HandleInput(TestGame.Press(Keys.Down));
+                pause.HandleInput(TestGame.Press(Keys.Enter));
+                Assert.DoesNotContain(match, manager.GetScreens());
+                Assert.True(menu.IsExiting && pause.IsExiting);
+                Assert.IsType<BackgroundScreen>(manager.GetScreens()[^2]);
+                Assert.IsType<TitleScreen>(manager.GetScreens()[^1]);
+            });
+        }
+
+        [Fact]
         public void InputAnswersOnANewPressForTheControllingPlayer()
         {
             PlayerIndex player;

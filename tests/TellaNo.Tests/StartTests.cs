@@ -38,6 +38,12 @@ namespace TellaNo.Tests
                 options.HandleInput(TestGame.Press(Keys.Escape));
                 Assert.True(options.IsExiting);
                 Assert.False(mainMenu.IsExiting);
+
+                // Two below Options is Networking.
+                mainMenu.HandleInput(TestGame.Press(Keys.Down));
+                mainMenu.HandleInput(TestGame.Press(Keys.Down));
+                mainMenu.HandleInput(TestGame.Press(Keys.Enter));
+                Assert.IsType<NetworkScreen>(manager.GetScreens().Last());
             });
         }
 
