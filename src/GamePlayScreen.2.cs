@@ -397,7 +397,7 @@ namespace TellaNo
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, threeScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Blue);
                         }
 
-                        if ((player1.score > player2.score) && (player1.score > player3.score))
+                        if ((player1.score > player2.score) && (player1.score > player3.score) && (player2.score >= player3.score))
                         {
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, threeScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.Red);
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, threeScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.SandyBrown);
@@ -995,9 +995,9 @@ namespace TellaNo
 
                         if ((player2.score > player3.score) && (player3.score == player1.score) && (player1.score > player4.score))
                         {
-                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Red);
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.SandyBrown);
-                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Blue);
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.YellowGreen);
                         }
 
@@ -1438,6 +1438,110 @@ namespace TellaNo
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Red);
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.SandyBrown);
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.YellowGreen);
+                        }
+
+                        if ((player3.score > player4.score) && (player4.score > player1.score) && (player1.score == player2.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.YellowGreen);
+                        }
+
+                        if ((player4.score > player2.score) && (player2.score == player3.score) && (player3.score > player1.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.YellowGreen);
+                        }
+
+                        if ((player3.score > player2.score) && (player2.score > player1.score) && (player1.score == player4.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.YellowGreen);
+                        }
+
+                        if ((player2.score > player4.score) && (player4.score > player1.score) && (player1.score == player3.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.YellowGreen);
+                        }
+
+                        if ((player1.score == player3.score) && (player3.score == player4.score) && (player4.score > player2.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.YellowGreen);
+                        }
+
+                        if ((player4.score > player1.score) && (player1.score == player3.score) && (player3.score > player2.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.YellowGreen);
+                        }
+
+                        if ((player3.score > player1.score) && (player1.score == player4.score) && (player4.score > player2.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.YellowGreen);
+                        }
+
+                        if ((player1.score == player2.score) && (player2.score == player4.score) && (player4.score > player3.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.YellowGreen);
+                        }
+
+                        if ((player4.score > player1.score) && (player1.score == player2.score) && (player2.score > player3.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.YellowGreen);
+                        }
+
+                        if ((player1.score == player2.score) && (player2.score == player3.score) && (player3.score > player4.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.YellowGreen);
+                        }
+
+                        if ((player2.score > player1.score) && (player1.score == player4.score) && (player4.score > player3.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.YellowGreen);
+                        }
+
+                        if ((player1.score > player3.score) && (player3.score == player4.score) && (player4.score > player2.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Blue);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.YellowGreen);
+                        }
+
+                        if ((player4.score > player1.score) && (player1.score > player3.score) && (player3.score > player2.score))
+                        {
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores1, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 25), Color.Red);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores2, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) + 25), Color.SandyBrown);
+                            ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores3, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2)), Color.Blue);
                             ScreenManager.SpriteBatch.DrawString(HUDFont1, fourScores4, new Vector2((defaultViewport.Width / 2) - 120, (defaultViewport.Height / 2) - 50), Color.YellowGreen);
                         }
 

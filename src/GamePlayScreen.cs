@@ -348,7 +348,7 @@ namespace TellaNo
                 player1.viewport = leftViewport;
                 player1.hudRectangle = new Rectangle(-5, 50, player1.viewport.Width, player1.viewport.Height + 25);
                 player2.viewport = rightViewport;
-                player2.hudRectangle = new Rectangle(player2.viewport.Width - 5, 50, player2.viewport.Width, player2.viewport.Height + 25);
+                player2.hudRectangle = new Rectangle(-5, player2.viewport.Height + 50, player2.viewport.Width, player2.viewport.Height + 25);
             }
             // With three players, the bottom-right quarter is left unused.
             if (ScreenManager.options.NumberOfPlayers == 3)
@@ -392,11 +392,13 @@ namespace TellaNo
                 // If the timer has been set it is active and the timelimit has not ran out, or there is no timelimit.
                 if (timer.IsActive || MaxTime == 0)
                 {
-                    // The viewports are rebuilt on the first active update after this screen loses
-                    // focus. The updated flag is cleared below when the screen is inactive.
+                    // The viewports are rebuilt, and the music turned up again, on the first active
+                    // update after this screen loses focus. The updated flag is cleared below when
+                    // the screen is inactive.
                     if (updated == false)
                     {
                         UpdateViewports();
+                        MediaPlayer.Volume = 0.5f * ScreenManager.options.MusicVolume / 100;
                         updated = true;
                     }
                     PlayerUpdate(gameTime);
@@ -417,12 +419,11 @@ namespace TellaNo
                     }
                     foreach (Vehicle player in VehicleList)
                     {
-                        // The counter is shared by all vehicles and cleared here. A hitmarker
-                        // therefore shows for at most about five updates.
+                        // The counter is shared by all vehicles and cleared after the loop. A
+                        // hitmarker therefore shows for at most about five updates.
                         if (counter > 5)
                         {
                             player.hitmarker = false;
-                            counter = 0;
                         }
                         foreach (Vehicle opponent in VehicleList)
                         {
@@ -464,11 +465,11 @@ namespace TellaNo
                                 // visit.
                                 if (player.bulletBoundingSphere.Contains(opponent.bulletBoundingSphere) != ContainmentType.Disjoint)
                                 {
-                                    // A low-health vehicle (25 or less) that rams a healthier,
-                                    // alive opponent counts as a kamikaze. For example, with 20
-                                    // health against 60, the rammer gains a point and the victim
-                                    // loses one.
-                                    if (player.health <= 25 && opponent.health > player.health && opponent.currentState == opponent.aliveState)
+                                    // A low-health vehicle (25 or less) that, still alive, rams a
+                                    // healthier, alive opponent counts as a kamikaze. For example,
+                                    // with 20 health against 60, the rammer gains a point and the
+                                    // victim loses one.
+                                    if (player.health <= 25 && opponent.health > player.health && player.currentState == player.aliveState && opponent.currentState == opponent.aliveState)
                                     {
                                         player.score += 1;
                                         opponent.score -= 1;
@@ -477,7 +478,7 @@ namespace TellaNo
                                         player.currentState = player.crashingState;
                                         opponent.currentState = opponent.crashingState;
                                     }
-                                    else if (opponent.health <= 25 && opponent.health < player.health && player.currentState == player.aliveState)
+                                    else if (opponent.health <= 25 && opponent.health < player.health && player.currentState == player.aliveState && opponent.currentState == opponent.aliveState)
                                     {
                                         player.score -= 1;
                                         opponent.score += 1;
@@ -503,6 +504,10 @@ namespace TellaNo
                                 }
                             }
                         }
+                    }
+                    if (counter > 5)
+                    {
+                        counter = 0;
                     }
                     timer.Update(gameTime);
                 }

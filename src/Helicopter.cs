@@ -257,14 +257,14 @@ namespace TellaNo
 
             if (wireFrame)
             {
-                if ((keyboardState.IsKeyDown(Keys.Tab) && oldKeyboardState.IsKeyUp(Keys.Tab)) || (gamePad.Buttons.LeftShoulder == ButtonState.Pressed && oldGamePadState.Buttons.LeftShoulder != ButtonState.Pressed))
+                if ((keyboardState.IsKeyDown(Keys.W) && oldKeyboardState.IsKeyUp(Keys.W)) || (gamePad.Buttons.LeftShoulder == ButtonState.Pressed && oldGamePadState.Buttons.LeftShoulder != ButtonState.Pressed))
                 {
                     wireFrame = false;
                 }
             }
             else
             {
-                if ((keyboardState.IsKeyDown(Keys.Tab) && oldKeyboardState.IsKeyUp(Keys.Tab)) || (gamePad.Buttons.LeftShoulder == ButtonState.Pressed && oldGamePadState.Buttons.LeftShoulder != ButtonState.Pressed))
+                if ((keyboardState.IsKeyDown(Keys.W) && oldKeyboardState.IsKeyUp(Keys.W)) || (gamePad.Buttons.LeftShoulder == ButtonState.Pressed && oldGamePadState.Buttons.LeftShoulder != ButtonState.Pressed))
                 {
                     wireFrame = true;
                 }

@@ -74,7 +74,7 @@ namespace TellaNo
             // Order matters: positions must exist before normals are computed, and normals before
             // CopyToBuffers copies the arrays into GPU buffers.
             generateCube();
-            AlignObject(world);
+            AlignObject(ref world);
             generateNormals();
             SetEffect(device);
             CopyToBuffers(device);
@@ -305,7 +305,7 @@ namespace TellaNo
         }
 
 // rotate 180 degrees around the y axis
-        public void AlignObject(Matrix w)
+        public void AlignObject(ref Matrix w)
         {
             // ToRadians(180) is pi.
             float rotation = MathHelper.ToRadians(180);
@@ -316,7 +316,7 @@ namespace TellaNo
         {
 
             //basic normal calculations
-            for (int i = 0; i < vpn.Count() / 3; i = i + 3)
+            for (int i = 0; i < vpn.Count(); i = i + 3)
             {
 
                 Vector3 v1 = vpn[i].Position;

@@ -141,7 +141,7 @@ namespace TellaNo
             generateCube();
 
             // oritent the cube
-            AlignObject(world);
+            AlignObject(ref world);
 
 
             // create normal array
@@ -721,7 +721,7 @@ namespace TellaNo
         }
 
         /// <param name="w">World Matrix</param>
-        public void AlignObject(Matrix w)
+        public void AlignObject(ref Matrix w)
         {
             w = Matrix.CreateRotationY(MathHelper.ToRadians(180));
         }

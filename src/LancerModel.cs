@@ -121,7 +121,7 @@ namespace TellaNo
             //Fill the vertices
             generateCube();
             //Align the object with our world
-            AlignObject(world);
+            AlignObject(ref world);
             //Generate normals
             generateNormals();
             //Create the effect
@@ -605,10 +605,10 @@ namespace TellaNo
         }
 
         /// <summary>
-        /// The rotation is assigned to the parameter w, which is a copy of the matrix passed in.
-        /// The world field is not changed by this call.
+        /// The rotation is assigned through the reference w, so the world field passed in is
+        /// turned.
         /// </summary>
-        public void AlignObject(Matrix w)
+        public void AlignObject(ref Matrix w)
         {
             w = Matrix.CreateRotationY(MathHelper.ToRadians(180));
         }

@@ -939,12 +939,12 @@ namespace TellaNo
                 skyTriSideVertices.Add(NB);
                 skyTriSideVertices.Add(N);
 
-                IndexTri t1 = new IndexTri(skyTriSideVertices.IndexOf(N), skyTriSideVertices.IndexOf(NB), skyTriSideVertices.IndexOf(W));
-                IndexTri t2 = new IndexTri(skyTriSideVertices.IndexOf(NB), skyTriSideVertices.IndexOf(WB), skyTriSideVertices.IndexOf(W));
-                IndexTri t3 = new IndexTri(skyTriSideVertices.IndexOf(W), skyTriSideVertices.IndexOf(WB), skyTriSideVertices.IndexOf(S));
-                IndexTri t4 = new IndexTri(skyTriSideVertices.IndexOf(WB), skyTriSideVertices.IndexOf(SB), skyTriSideVertices.IndexOf(S));
-                IndexTri t5 = new IndexTri(skyTriSideVertices.IndexOf(S), skyTriSideVertices.IndexOf(SB), skyTriSideVertices.IndexOf(N));
-                IndexTri t6 = new IndexTri(skyTriSideVertices.IndexOf(SB), skyTriSideVertices.IndexOf(NB), skyTriSideVertices.IndexOf(N));
+                IndexTri t1 = new IndexTri(skyTriSideVertices.Count() - 18, skyTriSideVertices.Count() - 17, skyTriSideVertices.Count() - 16);
+                IndexTri t2 = new IndexTri(skyTriSideVertices.Count() - 15, skyTriSideVertices.Count() - 14, skyTriSideVertices.Count() - 13);
+                IndexTri t3 = new IndexTri(skyTriSideVertices.Count() - 12, skyTriSideVertices.Count() - 11, skyTriSideVertices.Count() - 10);
+                IndexTri t4 = new IndexTri(skyTriSideVertices.Count() - 9, skyTriSideVertices.Count() - 8, skyTriSideVertices.Count() - 7);
+                IndexTri t5 = new IndexTri(skyTriSideVertices.Count() - 6, skyTriSideVertices.Count() - 5, skyTriSideVertices.Count() - 4);
+                IndexTri t6 = new IndexTri(skyTriSideVertices.Count() - 3, skyTriSideVertices.Count() - 2, skyTriSideVertices.Count() - 1);
 
                 // The sides take the colour stored on the top face. Islands are built from planet
                 // land faces.
@@ -1015,8 +1015,8 @@ namespace TellaNo
             planetVertices.Add(p2);
             planetVertices.Add(p3);
 
-            //The tri is created between the points
-            IndexTri t = new IndexTri(planetVertices.IndexOf(p1), planetVertices.IndexOf(p2), planetVertices.IndexOf(p3));
+            //The tri is created between the three points just added
+            IndexTri t = new IndexTri(planetVertices.Count() - 3, planetVertices.Count() - 2, planetVertices.Count() - 1);
             //The colour is assigned to be the same colout as the original face
             t.SetColour(colour);
             planetIndexTris.Add(t);

@@ -622,7 +622,7 @@ namespace TellaNo
                     p4String = "Player 4 :" + p4Score + "  4th";
 
                 }
-                if ((ScreenManager.options.NumberOfPlayers > 3) && (p3Score > p4Score) && (p1Score == p2Score) && (p2Score > p4Score))
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p3Score > p1Score) && (p1Score == p2Score) && (p2Score > p4Score))
                 {
                     p3String = "Player 3 :" + p3Score + "  1st";
                     p1String = "Player 1 :" + p1Score + "  2nd";
@@ -702,7 +702,7 @@ namespace TellaNo
                     p2String = "Player 2 :" + p2Score + "  4th";
 
                 }
-                if ((ScreenManager.options.NumberOfPlayers > 3) && (p4Score > p1Score) && (p2Score == p3Score) && (p3Score > p1Score))
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p4Score > p2Score) && (p2Score == p3Score) && (p3Score > p1Score))
                 {
                     p4String = "Player 4 :" + p4Score + "  1st";
                     p3String = "Player 3 :" + p3Score + "  2nd";
@@ -741,6 +741,125 @@ namespace TellaNo
                     p1String = "Player 1 :" + p1Score + "  3rd";
                     p2String = "Player 2 :" + p2Score + "  4th";
 
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p4Score > p3Score) && (p3Score > p1Score) && (p1Score == p2Score))
+                {
+                    p4String = "Player 4 :" + p4Score + "  1st";
+                    p3String = "Player 3 :" + p3Score + "  2nd";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p2String = "Player 2 :" + p2Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p3Score > p4Score) && (p4Score > p1Score) && (p1Score == p2Score))
+                {
+                    p3String = "Player 3 :" + p3Score + "  1st";
+                    p4String = "Player 4 :" + p4Score + "  2nd";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p2String = "Player 2 :" + p2Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p2Score > p1Score) && (p1Score == p3Score) && (p3Score == p4Score))
+                {
+                    p2String = "Player 2 :" + p2Score + "  1st";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p3String = "Player 3 :" + p3Score + "  4th";
+                    p4String = "Player 4 :" + p4Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p2Score == p4Score) && (p4Score > p1Score) && (p1Score == p3Score))
+                {
+                    p2String = "Player 2 :" + p2Score + "  1st";
+                    p4String = "Player 4 :" + p4Score + "  1st";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p3String = "Player 3 :" + p3Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p4Score > p2Score) && (p2Score > p1Score) && (p1Score == p3Score))
+                {
+                    p4String = "Player 4 :" + p4Score + "  1st";
+                    p2String = "Player 2 :" + p2Score + "  2nd";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p3String = "Player 3 :" + p3Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p2Score == p3Score) && (p3Score > p1Score) && (p1Score == p4Score))
+                {
+                    p2String = "Player 2 :" + p2Score + "  1st";
+                    p3String = "Player 3 :" + p3Score + "  1st";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p4String = "Player 4 :" + p4Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p3Score > p2Score) && (p2Score > p1Score) && (p1Score == p4Score))
+                {
+                    p3String = "Player 3 :" + p3Score + "  1st";
+                    p2String = "Player 2 :" + p2Score + "  2nd";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p4String = "Player 4 :" + p4Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p2Score > p4Score) && (p4Score > p1Score) && (p1Score == p3Score))
+                {
+                    p2String = "Player 2 :" + p2Score + "  1st";
+                    p4String = "Player 4 :" + p4Score + "  2nd";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p3String = "Player 3 :" + p3Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p2Score > p3Score) && (p3Score > p1Score) && (p1Score == p4Score))
+                {
+                    p2String = "Player 2 :" + p2Score + "  1st";
+                    p3String = "Player 3 :" + p3Score + "  2nd";
+                    p1String = "Player 1 :" + p1Score + "  4th";
+                    p4String = "Player 4 :" + p4Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p4Score > p1Score) && (p1Score > p2Score) && (p2Score == p3Score))
+                {
+                    p4String = "Player 4 :" + p4Score + "  1st";
+                    p1String = "Player 1 :" + p1Score + "  2nd";
+                    p2String = "Player 2 :" + p2Score + "  4th";
+                    p3String = "Player 3 :" + p3Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p3Score > p1Score) && (p1Score > p2Score) && (p2Score == p4Score))
+                {
+                    p3String = "Player 3 :" + p3Score + "  1st";
+                    p1String = "Player 1 :" + p1Score + "  2nd";
+                    p2String = "Player 2 :" + p2Score + "  4th";
+                    p4String = "Player 4 :" + p4Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p3Score > p1Score) && (p1Score == p4Score) && (p4Score > p2Score))
+                {
+                    p3String = "Player 3 :" + p3Score + "  1st";
+                    p1String = "Player 1 :" + p1Score + "  2nd";
+                    p4String = "Player 4 :" + p4Score + "  2nd";
+                    p2String = "Player 2 :" + p2Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p2Score > p1Score) && (p1Score > p3Score) && (p3Score == p4Score))
+                {
+                    p2String = "Player 2 :" + p2Score + "  1st";
+                    p1String = "Player 1 :" + p1Score + "  2nd";
+                    p3String = "Player 3 :" + p3Score + "  4th";
+                    p4String = "Player 4 :" + p4Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p1Score == p4Score) && (p4Score > p3Score) && (p3Score > p2Score))
+                {
+                    p1String = "Player 1 :" + p1Score + "  1st";
+                    p4String = "Player 4 :" + p4Score + "  1st";
+                    p3String = "Player 3 :" + p3Score + "  3rd";
+                    p2String = "Player 2 :" + p2Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p1Score == p3Score) && (p3Score > p4Score) && (p4Score > p2Score))
+                {
+                    p1String = "Player 1 :" + p1Score + "  1st";
+                    p3String = "Player 3 :" + p3Score + "  1st";
+                    p4String = "Player 4 :" + p4Score + "  3rd";
+                    p2String = "Player 2 :" + p2Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p3Score > p1Score) && (p1Score > p2Score) && (p2Score > p4Score))
+                {
+                    p3String = "Player 3 :" + p3Score + "  1st";
+                    p1String = "Player 1 :" + p1Score + "  2nd";
+                    p2String = "Player 2 :" + p2Score + "  3rd";
+                    p4String = "Player 4 :" + p4Score + "  4th";
+                }
+                if ((ScreenManager.options.NumberOfPlayers > 3) && (p1Score == p2Score) && (p2Score > p4Score) && (p4Score > p3Score))
+                {
+                    p1String = "Player 1 :" + p1Score + "  1st";
+                    p2String = "Player 2 :" + p2Score + "  1st";
+                    p4String = "Player 4 :" + p4Score + "  3rd";
+                    p3String = "Player 3 :" + p3Score + "  4th";
                 }
 
                 #endregion

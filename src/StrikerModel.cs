@@ -109,7 +109,7 @@ namespace TellaNo
             // generateNormals also fills outlineVpn. Both arrays must be complete before
             // CopyToBuffers uploads them.
             generateCube();
-            AlignObject(world);
+            AlignObject(ref world);
             generateNormals();
             SetEffect(device);
             CopyToBuffers(device);
@@ -632,7 +632,7 @@ namespace TellaNo
             numberOfTriangles = vpn.Count() / 3;
         }
 
-        public void AlignObject(Matrix w)
+        public void AlignObject(ref Matrix w)
         {
             w = Matrix.CreateRotationY(MathHelper.ToRadians(180));
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -23,6 +24,11 @@ namespace TellaNo.Tests
                 manager.options.MaxMountains = 1;
                 manager.newPlanet(false);
                 Assert.InRange(manager.Planet.boundingTriangles.Count, 0, 192 * 2 + 256 * 4);
+
+                // Every triangle, the walls to the centre included, draws with its own three
+                // vertices, which carry its own normal and colour.
+                short[] indices = manager.Planet.planetIndices;
+                Assert.All(Enumerable.Range(0, indices.Length), i => Assert.Equal(i, (ushort)indices[i]));
             });
         }
 
