@@ -82,6 +82,36 @@ namespace TellaNo.Tests
         }
 
         [Fact]
+        public void TrailSpritesDrawAsWholeSquares()
+        {
+            TestGame.Run((game, manager) =>
+            {
+                var camera = new Camera();
+                camera.campos = new Vector3(0, 0, 10);
+                camera.camup = Vector3.Up;
+                camera.viewMatrix = Matrix.CreateLookAt(camera.campos, Vector3.Zero, Vector3.Up);
+                camera.projectionMatrix = Matrix.CreatePerspectiveFieldOfView(MathHelper.PiOver4, manager.GraphicsDevice.Viewport.AspectRatio, 0.5f, 100);
+                var trail = new List<Trail> { new Trail { position = Vector3.Zero } };
+
+                manager.options.NumberOfPlayers = 1;
+                foreach (GameScreen screen in new GameScreen[] { new GamePlayScreen(), new AttractScreen1() })
+                {
+                    manager.AddScreen(screen, PlayerIndex.One);
+                    manager.GraphicsDevice.Clear(Color.Black);
+                    screen.GetType().GetMethod("DrawTrail", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { camera, trail });
+
+                    Viewport window = manager.GraphicsDevice.Viewport;
+                    var pixels = new Color[window.Width * window.Height];
+                    manager.GraphicsDevice.GetBackBufferData(pixels);
+                    var lit = Enumerable.Range(0, pixels.Length).Where(i => pixels[i].R > 128).ToList();
+                    int width = lit.Max(i => i % window.Width) - lit.Min(i => i % window.Width) + 1;
+                    int height = lit.Max(i => i / window.Width) - lit.Min(i => i / window.Width) + 1;
+                    Assert.InRange(lit.Count, width * height * 9 / 10, width * height);
+                }
+            });
+        }
+
+        [Fact]
         public void AppliedMusicVolumeReachesTheMusic()
         {
             TestGame.Run((game, manager) =>
