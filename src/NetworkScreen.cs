@@ -1,3 +1,5 @@
+// Stand-in for the multiplayer lobby: XNA's networking (LIVE sign-in and network sessions) has no
+// counterpart in MonoGame, so the Networking menu item opens this screen, which only goes back.
 namespace TellaNo
 {
     class NetworkScreen : MenuScreen
