@@ -149,19 +149,19 @@ namespace TellaNo
                     // turn it about that point. A 640 by 360 view puts it at (320, 180). With the
                     // parameterless Begin, sprites are drawn in call order, so the layer depth of
                     // 1 does not move the banner in front of or behind anything.
-                    ScreenManager.SpriteBatch.Draw(boomTexture, new Vector2((float)(vroom.viewport.Width / 2), (float)(vroom.viewport.Height / 2)), null, Color.White, vroom.textRotation, boomOrigin, vroom.textScale, seffect, 1f);
+                    ScreenManager.SpriteBatch.Draw(boomTexture, new Vector2(vroom.viewport.Width / 2, vroom.viewport.Height / 2), null, Color.White, vroom.textRotation, boomOrigin, vroom.textScale, seffect, 1f);
                 }
 
                 // same for kamikaze state
                 if (vroom.currentTextState == vroom.kamikazeTextState)
                 {
-                    ScreenManager.SpriteBatch.Draw(kamikazeTexture, new Vector2((float)(vroom.viewport.Width / 2), (float)(player1.viewport.Height / 2)), null, Color.White, vroom.textRotation, kamikazeOrigin, vroom.textScale, seffect, 1f);
+                    ScreenManager.SpriteBatch.Draw(kamikazeTexture, new Vector2(vroom.viewport.Width / 2, player1.viewport.Height / 2), null, Color.White, vroom.textRotation, kamikazeOrigin, vroom.textScale, seffect, 1f);
                 }
                 
                 // yep same effect
                 if (vroom.currentTextState == vroom.killTextState)
                 {
-                    ScreenManager.SpriteBatch.Draw(playerkillTexture, new Vector2((float)(vroom.viewport.Width / 2), (float)(vroom.viewport.Height / 2)), null, Color.White, vroom.textRotation, playerkillOrigin, vroom.textScale, seffect, 1f);
+                    ScreenManager.SpriteBatch.Draw(playerkillTexture, new Vector2(vroom.viewport.Width / 2, vroom.viewport.Height / 2), null, Color.White, vroom.textRotation, playerkillOrigin, vroom.textScale, seffect, 1f);
                 }
                 
                 // if the player's health is 25 or below, draw the tex across the edge of the screen, but make it transparent 
@@ -208,7 +208,7 @@ namespace TellaNo
                     // the view. It is drawn only in third-person view and only while alive.
                     // Vehicles not in third-person view get the hud texture over their rectangle
                     // at the end of this method.
-                    ScreenManager.SpriteBatch.Draw(targetTexture, new Vector2((float)(vroom.viewport.Width / 2), (float)(vroom.viewport.Height / 2)), null, vroomColor, 0f, targetOrigin,0.5f, seffect, 0f);
+                    ScreenManager.SpriteBatch.Draw(targetTexture, new Vector2(vroom.viewport.Width / 2, vroom.viewport.Height / 2), null, vroomColor, 0f, targetOrigin,0.5f, seffect, 0f);
                 }
                   
                 // draw the hitmarker if the hitmarker bool is flipped
@@ -218,7 +218,7 @@ namespace TellaNo
                     // show, it surrounds it. It depends on neither view mode nor alive state.
                     // Nothing in this method clears the flag, so the ring shows for as long as the
                     // flag stays set.
-                    ScreenManager.SpriteBatch.Draw(targetTexture, new Vector2((float)(vroom.viewport.Width / 2), (float)(vroom.viewport.Height / 2)), null, vroomColor, 0f, targetOrigin, 0.8f, seffect, 0f);
+                    ScreenManager.SpriteBatch.Draw(targetTexture, new Vector2(vroom.viewport.Width / 2, vroom.viewport.Height / 2), null, vroomColor, 0f, targetOrigin, 0.8f, seffect, 0f);
                 }
 
                 // This ends the view's 2D batch before the blend state is reset and the next

@@ -118,7 +118,7 @@ namespace TellaNo
                 // planet.
                 if (projectedForwardVectorLength > radialDistance)
                 {
-                    naturalPitchRotation = Quaternion.CreateFromAxisAngle(new Vector3(1, 0, 0), (float)-0.005);
+                    naturalPitchRotation = Quaternion.CreateFromAxisAngle(new Vector3(1, 0, 0), -0.005f);
                 }
                 else
                 {
@@ -129,11 +129,11 @@ namespace TellaNo
                 // settling level with the surface.
                 if (projectedRightVectorLength > radialDistance)
                 {
-                    naturalRollRotation = Quaternion.CreateFromAxisAngle(new Vector3(0, 0, -1), (float)0.005);
+                    naturalRollRotation = Quaternion.CreateFromAxisAngle(new Vector3(0, 0, -1), 0.005f);
                 }
                 else
                 {
-                    naturalRollRotation = Quaternion.CreateFromAxisAngle(new Vector3(0, 0, -1), (float)-0.005);
+                    naturalRollRotation = Quaternion.CreateFromAxisAngle(new Vector3(0, 0, -1), -0.005f);
                 }
 
                 //====CONTROLLER INPUT==================================================================
@@ -217,11 +217,11 @@ namespace TellaNo
 
             //Get The Rotation - and quaternion necessary
             additionalRotation = Quaternion.CreateFromAxisAngle(new Vector3(0, -1, 0),
-                                                      (float)rotationVectorX);
+                                                      rotationVectorX);
 
             // Combines pitch and yaw for the displayed model; rotationVectorZ is never changed
             // here, so the pitch part stays at zero.
-            additionalVisualRotation = Quaternion.CreateFromAxisAngle(new Vector3(1, 0, 0), (float)rotationVectorZ) * Quaternion.CreateFromAxisAngle(new Vector3(0, -1, 0), (float)rotationVectorX);
+            additionalVisualRotation = Quaternion.CreateFromAxisAngle(new Vector3(1, 0, 0), rotationVectorZ) * Quaternion.CreateFromAxisAngle(new Vector3(0, -1, 0), rotationVectorX);
 
              //- - - - - rotate the overall entity rotation- - - - - - - - -
             rotation *= additionalRotation * naturalPitchRotation * naturalRollRotation ;

@@ -20,8 +20,8 @@ namespace TellaNo
         /// <summary>
         /// Vertical angle limits in radians, about 115 to 229 degrees.
         /// </summary>
-        const float verticalAngleMin = (float)2;
-        const float verticalAngleMax = (float)4;
+        const float verticalAngleMin = 2;
+        const float verticalAngleMax = 4;
 
         const float zoomMin = 60.5f;
         const float zoomMax = 1000f;
@@ -30,7 +30,7 @@ namespace TellaNo
         /// Field starts at 6 below zoomMin; only the setter clamps, so the first frames use 6 until
         /// Zoom is assigned.
         /// </summary>
-        private float zoom = (float)6;
+        private float zoom = 6;
         public float Zoom
         {
             get { return zoom; }
@@ -77,7 +77,7 @@ namespace TellaNo
         {
             // Offset starts at x 10 and y zoom, then is rotated about X and then Y; swapping the
             // rotations changes the orbit.
-            Vector3 cameraPosition = new Vector3((float)10, zoom, 0);
+            Vector3 cameraPosition = new Vector3(10, zoom, 0);
             cameraPosition = Vector3.Transform(cameraPosition, Matrix.CreateRotationX(VerticalAngle));
             cameraPosition = Vector3.Transform(cameraPosition, Matrix.CreateRotationY(HorizontalAngle));
 
