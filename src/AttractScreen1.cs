@@ -220,7 +220,6 @@ namespace TellaNo
 
             SpriteBatch spriteBatch = ScreenManager.SpriteBatch;
             Viewport viewport = ScreenManager.GraphicsDevice.Viewport;
-            new Rectangle(0, 0, viewport.Width, viewport.Height);
 
             // Drawing the planet (north side) & vehicle & explosion
             ScreenManager.Planet.Draw(ScreenManager.GraphicsDevice, player.camera.viewMatrix, player.camera.projectionMatrix, player.wireFrame, 0);

@@ -248,9 +248,7 @@ namespace TellaNo
             {
                 float seconds = (float)gameTime.ElapsedGameTime.TotalSeconds;
 
-                Vector3 crashVelocity = Vector3.Transform(speed, rotation);
-
-                newVelocity = crashVelocity;
+                newVelocity = Vector3.Transform(speed, rotation);
 
                 // Fall speed builds up every frame; a faster (more negative) forward speed makes
                 // the divisor smaller and the fall steeper. At speed -20 the divisor is 70, and at
@@ -275,9 +273,7 @@ namespace TellaNo
                 {
                     float seconds = (float)gameTime.ElapsedGameTime.TotalSeconds;
 
-                    Vector3 leavingVelocity = Vector3.Transform(speed, rotation);
-
-                    newVelocity = leavingVelocity;
+                    newVelocity = Vector3.Transform(speed, rotation);
 
                     position += newVelocity * seconds;
 

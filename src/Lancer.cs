@@ -266,8 +266,7 @@ namespace TellaNo
 
                 float time = (float)gameTime.ElapsedGameTime.TotalSeconds;
                 //movement direction
-                Vector3 tempDirection = Vector3.Transform(speed, rotation);
-                newVelocity = tempDirection;
+                newVelocity = Vector3.Transform(speed, rotation);
 
                 // Gravity
                 downVector += gravityVector / (100 + (speed.Z / 2));
@@ -298,8 +297,7 @@ namespace TellaNo
                  {
                      float time = (float)gameTime.ElapsedGameTime.TotalSeconds;
                      //movement direction
-                     Vector3 tempDirection = Vector3.Transform(speed, rotation);
-                     newVelocity = tempDirection;
+                     newVelocity = Vector3.Transform(speed, rotation);
 
                     
 
