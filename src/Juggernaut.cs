@@ -61,9 +61,9 @@ namespace TellaNo
 
         public override void Update(GameTime gameTime)
         {
-            float yawRate = 0.0f;
             float rollRate = 0.0f;
             float pitchRate = 0.0f;
+            float yawRate = 0.0f;
 
             base.Update(gameTime);
 
@@ -160,32 +160,32 @@ namespace TellaNo
 
                 if (gamePad.ThumbSticks.Right.X > 0)
                 {
-                    yawRate += elapsed / 2;
+                    rollRate += elapsed / 2;
                 }
 
                 if (gamePad.ThumbSticks.Right.X < 0)
                 {
-                    yawRate -= elapsed / 2;
+                    rollRate -= elapsed / 2;
                 }
 
                 if (gamePad.ThumbSticks.Left.Y < 0)
                 {
-                    rollRate += elapsed / 2;
+                    pitchRate += elapsed / 2;
                 }
 
                 if (gamePad.ThumbSticks.Left.Y > 0)
                 {
-                    rollRate -= elapsed / 3;
+                    pitchRate -= elapsed / 3;
                 }
 
                 if (gamePad.ThumbSticks.Left.X > 0)
                 {
-                    pitchRate += elapsed / 3;
+                    yawRate += elapsed / 3;
                 }
 
                 if (gamePad.ThumbSticks.Left.X < 0)
                 {
-                    pitchRate -= elapsed / 3;
+                    yawRate -= elapsed / 3;
                 }
 
                 /* So, suppose the projected up vector (Xa) goes to the right on the screen, as seen
@@ -258,12 +258,12 @@ namespace TellaNo
                 position -= downVector;
                 position += newVelocity * seconds;
 
-                // yawRate and rollRate start at zero each frame, so during a crash they always end
+                // rollRate and pitchRate start at zero each frame, so during a crash they always end
                 // up as 0.05 and 0.01, a fixed spin per frame.
-                if (yawRate < .5f)
-                    yawRate += .05f;
                 if (rollRate < .5f)
-                    rollRate += .01f;
+                    rollRate += .05f;
+                if (pitchRate < .5f)
+                    pitchRate += .01f;
             }
             if (currentState == ShipState.LeavingAtmosphere)
             {
@@ -277,8 +277,8 @@ namespace TellaNo
 
                     position += newVelocity * seconds;
 
-                    if (yawRate < .5f)
-                        yawRate += .05f;
+                    if (rollRate < .5f)
+                        rollRate += .05f;
 
                     atmosphereTimer++;
                 }
@@ -313,7 +313,7 @@ namespace TellaNo
             }
             // Rotations are applied after every state's block, so crash spin and the natural roll
             // or pitch from the last Alive frame keep acting while the ship is Crashing or Dead.
-            additionalRotation = Quaternion.CreateFromAxisAngle(new Vector3(0, 0, -1), yawRate) * Quaternion.CreateFromAxisAngle(new Vector3(1, 0, 0), rollRate) * Quaternion.CreateFromAxisAngle(new Vector3(0, -1, 0), pitchRate);
+            additionalRotation = Quaternion.CreateFromAxisAngle(new Vector3(0, 0, -1), rollRate) * Quaternion.CreateFromAxisAngle(new Vector3(1, 0, 0), pitchRate) * Quaternion.CreateFromAxisAngle(new Vector3(0, -1, 0), yawRate);
             rotation *= naturalPitchRotation * naturalRollRotation * additionalRotation;        
             worldMatrix = Matrix.CreateScale(scale) * Matrix.CreateFromQuaternion(rotation) * Matrix.CreateTranslation(position);
             ship.world = worldMatrix;
