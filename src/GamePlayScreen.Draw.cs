@@ -49,7 +49,7 @@ namespace TellaNo
             
             //DRAW THE 3D SHIZ!
            //for every vehicle - setup a screen and draw the objects for that vehicle
-           foreach (Vehicle vroom in VehicleList)
+           foreach (Vehicle viewer in VehicleList)
            {
                 // This is reset for every viewing vehicle. The inner loop overwrites it once per
                 // living opponent, so afterwards it holds the colour of the last living opponent
@@ -57,61 +57,61 @@ namespace TellaNo
                 // starts from this value.
                 Color hitmarkerColor = Color.White;
 
-                DrawVehicles(vroom.viewport, vroom.camera, vroom); ;
+                DrawVehicles(viewer.viewport, viewer.camera, viewer);
 
                 // This is set after DrawVehicles so the planet, explosion, bullets, trails and
                 // both sprite batches for this vehicle all land inside its own split-screen
                 // region. From here on, sprite positions are relative to this viewport, not the
                 // whole window. That is why the banners, crosshair and warning use the viewport's
                 // own width and height.
-                ScreenManager.GraphicsDevice.Viewport = vroom.viewport;
+                ScreenManager.GraphicsDevice.Viewport = viewer.viewport;
 
                 //draw the planet
-                ScreenManager.Planet.Draw(ScreenManager.GraphicsDevice, vroom.camera.viewMatrix, vroom.camera.projectionMatrix,vroom.wireFrame,0);
+                ScreenManager.Planet.Draw(ScreenManager.GraphicsDevice, viewer.camera.viewMatrix, viewer.camera.projectionMatrix,viewer.wireFrame,0);
                 // The explosion is drawn once per view with that view's camera, so each player
                 // sees the same explosion from their own position.
-                ScreenManager.explosion.Draw(ScreenManager.GraphicsDevice, vroom.camera.viewMatrix, vroom.camera.projectionMatrix);
+                ScreenManager.explosion.Draw(ScreenManager.GraphicsDevice, viewer.camera.viewMatrix, viewer.camera.projectionMatrix);
 
                 ///for every vehicle in the vehicle list act accordingly
-                foreach(Vehicle drive in VehicleList)
+                foreach(Vehicle vehicle in VehicleList)
                 {
                     // draw NPC's bullets
-                    DrawBullets(vroom.camera, drive.bulletList);
+                    DrawBullets(viewer.camera, vehicle.bulletList);
 
                     // draw the trail if the plane is alive
-                    if (drive.currentState != drive.deadState)
+                    if (vehicle.currentState != vehicle.deadState)
                     {
                         // draw the trail using the list here
-                        DrawTrail(vroom.camera, drive.trailList);
+                        DrawTrail(viewer.camera, vehicle.trailList);
                     }
 
                     // if the target is another vehicle and they're currently alive
-                    if (drive != vroom && drive.currentState == drive.aliveState)
+                    if (vehicle != viewer && vehicle.currentState == vehicle.aliveState)
                     {
                         // convert the target's world position into a position on this vehicle's screen
-                        Vector2 enemyTarget = ConvertToScreenPosition(drive.position ,vroom.camera, vroom.viewport);
+                        Vector2 enemyTarget = ConvertToScreenPosition(vehicle.position ,viewer.camera, viewer.viewport);
 
                         // The marker takes the colour of the player it marks: Red for player 1,
                         // SandyBrown for 2, Blue for 3, YellowGreen for 4. This is the same colour
                         // that player sees on their own crosshair and in their HUD lines. Only
                         // living opponents reach this point, and a vehicle is never marked in its
                         // own view.
-                        if (drive == player1)
+                        if (vehicle == player1)
                         {
                             hitmarkerColor = Color.Red;
                         }
 
-                        if (drive == player2)
+                        if (vehicle == player2)
                         {
                             hitmarkerColor = Color.SandyBrown;
                         }
                         
-                        if (drive == player3)
+                        if (vehicle == player3)
                         {
                             hitmarkerColor = Color.Blue;
                         }
 
-                        if (drive == player4)
+                        if (vehicle == player4)
                         {
                             hitmarkerColor = Color.YellowGreen;
                         }
@@ -142,83 +142,83 @@ namespace TellaNo
                 ScreenManager.SpriteBatch.Begin();
 
                 // if the boom text state is active then draw the boom
-                if (vroom.currentTextState == vroom.boomTextState)
+                if (viewer.currentTextState == viewer.boomTextState)
                 {
                     // The banner sits at the centre of this view: the position is half the
                     // viewport size and the origin is the texture centre, so rotation and scale
                     // turn it about that point. A 640 by 360 view puts it at (320, 180). With the
                     // parameterless Begin, sprites are drawn in call order, so the layer depth of
                     // 1 does not move the banner in front of or behind anything.
-                    ScreenManager.SpriteBatch.Draw(boomTexture, new Vector2(vroom.viewport.Width / 2, vroom.viewport.Height / 2), null, Color.White, vroom.textRotation, boomOrigin, vroom.textScale, seffect, 1f);
+                    ScreenManager.SpriteBatch.Draw(boomTexture, new Vector2(viewer.viewport.Width / 2, viewer.viewport.Height / 2), null, Color.White, viewer.textRotation, boomOrigin, viewer.textScale, seffect, 1f);
                 }
 
                 // same for kamikaze state
-                if (vroom.currentTextState == vroom.kamikazeTextState)
+                if (viewer.currentTextState == viewer.kamikazeTextState)
                 {
-                    ScreenManager.SpriteBatch.Draw(kamikazeTexture, new Vector2(vroom.viewport.Width / 2, player1.viewport.Height / 2), null, Color.White, vroom.textRotation, kamikazeOrigin, vroom.textScale, seffect, 1f);
+                    ScreenManager.SpriteBatch.Draw(kamikazeTexture, new Vector2(viewer.viewport.Width / 2, player1.viewport.Height / 2), null, Color.White, viewer.textRotation, kamikazeOrigin, viewer.textScale, seffect, 1f);
                 }
                 
                 // yep same effect
-                if (vroom.currentTextState == vroom.killTextState)
+                if (viewer.currentTextState == viewer.killTextState)
                 {
-                    ScreenManager.SpriteBatch.Draw(playerkillTexture, new Vector2(vroom.viewport.Width / 2, vroom.viewport.Height / 2), null, Color.White, vroom.textRotation, playerkillOrigin, vroom.textScale, seffect, 1f);
+                    ScreenManager.SpriteBatch.Draw(playerkillTexture, new Vector2(viewer.viewport.Width / 2, viewer.viewport.Height / 2), null, Color.White, viewer.textRotation, playerkillOrigin, viewer.textScale, seffect, 1f);
                 }
                 
                 // if the player's health is 25 or below, draw the tex across the edge of the screen, but make it transparent 
-                if (vroom.health <= 25)
+                if (viewer.health <= 25)
                 {
                     // The rectangle from (0, 0) to the viewport size covers this view only,
                     // because sprite coordinates are viewport-relative here. Multiplying Red by
                     // the pulsing opacity scales alpha as well. At 0.75 the overlay is
                     // three-quarters strength, and near 0 it almost vanishes. Health of exactly 25
                     // already shows it.
-                    ScreenManager.SpriteBatch.Draw(dyingTexture, new Rectangle(0, 0, vroom.viewport.Width, vroom.viewport.Height), Color.Red * opacity);
+                    ScreenManager.SpriteBatch.Draw(dyingTexture, new Rectangle(0, 0, viewer.viewport.Width, viewer.viewport.Height), Color.Red * opacity);
                 }
 
                 // This starts from the marker colour left by the loop above. It keeps that value
                 // only if this vehicle is none of player1 to player4.
-                Color vroomColor = hitmarkerColor;
+                Color viewerColor = hitmarkerColor;
 
                 // This is the viewing player's own colour, matching the marker the other players
                 // see over this vehicle.
-                if (vroom == player1)
+                if (viewer == player1)
                 {
-                    vroomColor = Color.Red;
+                    viewerColor = Color.Red;
                 }
 
-                if (vroom == player2)
+                if (viewer == player2)
                 {
-                    vroomColor = Color.SandyBrown;
+                    viewerColor = Color.SandyBrown;
                 }
 
-                if (vroom == player3)
+                if (viewer == player3)
                 {
-                    vroomColor = Color.Blue;
+                    viewerColor = Color.Blue;
                 }
 
-                if (vroom == player4)
+                if (viewer == player4)
                 {
-                    vroomColor = Color.YellowGreen;
+                    viewerColor = Color.YellowGreen;
                 }
 
                 // draw the targeting reticule in thirdPerson mode
-                if(vroom.thirdPerson && vroom.currentState == vroom.aliveState)
+                if(viewer.thirdPerson && viewer.currentState == viewer.aliveState)
                 {
                     // Scale 0.5 about the texture centre puts a half-size ring in the middle of
                     // the view. It is drawn only in third-person view and only while alive.
                     // Vehicles not in third-person view get the hud texture over their rectangle
                     // at the end of this method.
-                    ScreenManager.SpriteBatch.Draw(targetTexture, new Vector2(vroom.viewport.Width / 2, vroom.viewport.Height / 2), null, vroomColor, 0f, targetOrigin,0.5f, seffect, 0f);
+                    ScreenManager.SpriteBatch.Draw(targetTexture, new Vector2(viewer.viewport.Width / 2, viewer.viewport.Height / 2), null, viewerColor, 0f, targetOrigin,0.5f, seffect, 0f);
                 }
                   
                 // draw the hitmarker if the hitmarker bool is flipped
-                if (vroom.hitmarker)
+                if (viewer.hitmarker)
                 {
                     // At scale 0.8 the hit ring is larger than the 0.5 crosshair, so when both
                     // show, it surrounds it. It depends on neither view mode nor alive state.
                     // Nothing in this method clears the flag, so the ring shows for as long as the
                     // flag stays set.
-                    ScreenManager.SpriteBatch.Draw(targetTexture, new Vector2(vroom.viewport.Width / 2, vroom.viewport.Height / 2), null, vroomColor, 0f, targetOrigin, 0.8f, seffect, 0f);
+                    ScreenManager.SpriteBatch.Draw(targetTexture, new Vector2(viewer.viewport.Width / 2, viewer.viewport.Height / 2), null, viewerColor, 0f, targetOrigin, 0.8f, seffect, 0f);
                 }
 
                 // This ends the view's 2D batch before the blend state is reset and the next

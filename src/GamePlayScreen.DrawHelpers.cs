@@ -145,17 +145,17 @@ namespace TellaNo
         private void DrawVehicles(Viewport viewport, Camera camera, Vehicle currentPlayer)
         {
             ScreenManager.GraphicsDevice.Viewport = viewport;
-            foreach (Vehicle Ship in VehicleList)
+            foreach (Vehicle ship in VehicleList)
             {
-                if (Ship.currentState != Ship.deadState)
+                if (ship.currentState != ship.deadState)
                 {
-                    if (Ship == currentPlayer && currentPlayer.thirdPerson)
+                    if (ship == currentPlayer && currentPlayer.thirdPerson)
                     {
-                        Ship.Draw(ScreenManager.GraphicsDevice, camera);
+                        ship.Draw(ScreenManager.GraphicsDevice, camera);
                     }
-                    if (Ship != currentPlayer)
+                    if (ship != currentPlayer)
                     {
-                        Ship.Draw(ScreenManager.GraphicsDevice, camera);
+                        ship.Draw(ScreenManager.GraphicsDevice, camera);
                     }
 
                 }

@@ -516,9 +516,9 @@ namespace TellaNo
                     // This counts updates rather than time. At 60 updates per second, 120 gives
                     // about two seconds of the leaving animation before the scoreboard.
                     endgametimer++;
-                    foreach (Vehicle whoa in VehicleList)
+                    foreach (Vehicle vehicle in VehicleList)
                     {
-                        whoa.currentState = whoa.leavingAtmosphereState;
+                        vehicle.currentState = vehicle.leavingAtmosphereState;
                     }
                     if (endgametimer > 120)
                     {
@@ -541,9 +541,9 @@ namespace TellaNo
                 if (VehicleList[n].score >= MaxScore)
                 {
                     endgametimer++;
-                    foreach (Vehicle whoa in VehicleList)
+                    foreach (Vehicle vehicle in VehicleList)
                     {
-                        whoa.currentState = whoa.leavingAtmosphereState;
+                        vehicle.currentState = vehicle.leavingAtmosphereState;
                     }
                     if (endgametimer > 120)
                     {
