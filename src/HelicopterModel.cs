@@ -67,13 +67,13 @@ namespace TellaNo
 // data for the object
         public HelicopterModel(GraphicsDevice device, int p)
         {
-            // Set first because selectColor reads player while generateCube builds the vertices.
+            // Set first because selectColor reads player while generateVertices builds the vertices.
             player = p;
             world = Matrix.CreateWorld(Vector3.Zero, Vector3.Forward, Vector3.Up);
             basicEffect = new BasicEffect(device);
             // Order matters: positions must exist before normals are computed, and normals before
             // CopyToBuffers copies the arrays into GPU buffers.
-            generateCube();
+            generateVertices();
             AlignObject(ref world);
             generateNormals();
             SetEffect(device);
@@ -82,7 +82,7 @@ namespace TellaNo
         }
 
         //create all polygons for the helicopter
-        public void generateCube()
+        public void generateVertices()
         {
             // Write cursor into outlineIndices; each triangle adds six entries, two per edge.
             int j = 0;

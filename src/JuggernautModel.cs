@@ -29,12 +29,12 @@ namespace TellaNo
         // Player 1 or 2
         public int player;
         /// <summary>
-        /// Stays empty until generateCube fills it. Draw and CopyToBuffers read its length, so they
+        /// Stays empty until generateVertices fills it. Draw and CopyToBuffers read its length, so they
         /// must run after construction.
         /// </summary>
         VertexPositionNormal[] vpn = new VertexPositionNormal[0];
         /// <summary>
-        /// Filled by generateNormals, not by generateCube. It has the same length and order as vpn,
+        /// Filled by generateNormals, not by generateVertices. It has the same length and order as vpn,
         /// so outlineIndices address both arrays alike.
         /// </summary>
         VertexPositionNormal[] outlineVpn = new VertexPositionNormal[0];
@@ -128,7 +128,7 @@ namespace TellaNo
         /// Set up the basic lighting
         public JuggernautModel(GraphicsDevice device, int p)
         {
-            // Must be set before generateCube, because selectColor reads it for every body and
+            // Must be set before generateVertices, because selectColor reads it for every body and
             // wing vertex.
             player = p;
             // CreateWorld with the origin, Forward and Up gives the identity matrix, so the model
@@ -138,7 +138,7 @@ namespace TellaNo
             basicEffect = new BasicEffect(device);
 
             // generate the triangle vertices
-            generateCube();
+            generateVertices();
 
             // oritent the cube
             AlignObject(ref world);
@@ -158,7 +158,7 @@ namespace TellaNo
         }
 
         /// Generate 144 vertices (48 triangles) that make up the model
-        public void generateCube()
+        public void generateVertices()
         {
             //All quad sides
             int counter = 0;
@@ -760,7 +760,7 @@ namespace TellaNo
         /// <param name="g">Graphics Device</param>
         public void SetEffect(GraphicsDevice g)
         {
-            // Without this the effect ignores the per-vertex colours set in generateCube.
+            // Without this the effect ignores the per-vertex colours set in generateVertices.
             basicEffect.VertexColorEnabled = true;
 
             // turn on the depth buffer so that we can see objects infront and behind

@@ -21,7 +21,7 @@ namespace TellaNo
         IndexBuffer ib; //Ib for the elements
 
         /// <summary>
-        /// This is set by generateCube to the vertex count divided by 3, and it is the triangle
+        /// This is set by generateVertices to the vertex count divided by 3, and it is the triangle
         /// primitive count Draw passes.
         /// </summary>
         public int numberOfTriangles; //Number of triangles
@@ -119,7 +119,7 @@ namespace TellaNo
             basicEffect = new BasicEffect(device);
 
             //Fill the vertices
-            generateCube();
+            generateVertices();
             //Align the object with our world
             AlignObject(ref world);
             //Generate normals
@@ -135,7 +135,7 @@ namespace TellaNo
         /// This fills vpn, outlineIndices, indices and numberOfTriangles, and sizes outlineVpn.
         /// Normals are left as zero here and are filled in later by generateNormals.
         /// </summary>
-        public void generateCube()
+        public void generateVertices()
         {
             int i = 0;
             // The model has 144 vertices: fuselage 6 triangles, each wing 6, shield 10, and each
@@ -663,7 +663,7 @@ namespace TellaNo
         }
 
         /// <summary>
-        /// The buffers are sized from the current arrays, so generateCube and generateNormals must
+        /// The buffers are sized from the current arrays, so generateVertices and generateNormals must
         /// have run first. Calling this again creates new buffers instead of reusing the old ones.
         /// </summary>
         public void CopyToBuffers(GraphicsDevice device)

@@ -108,7 +108,7 @@ namespace TellaNo
             // Order matters here. The positions must exist before generateNormals reads them, and
             // generateNormals also fills outlineVpn. Both arrays must be complete before
             // CopyToBuffers uploads them.
-            generateCube();
+            generateVertices();
             AlignObject(ref world);
             generateNormals();
             SetEffect(device);
@@ -116,7 +116,7 @@ namespace TellaNo
             createPlaneBoundingSphere();
         }
 
-        public void generateCube()
+        public void generateVertices()
         {
             int i = 0;
             vpn = new VertexPositionNormal[144];
@@ -644,7 +644,7 @@ namespace TellaNo
         /// </summary>
         public void generateNormals()
         {
-            // The step of three must match the triangle grouping used in generateCube.
+            // The step of three must match the triangle grouping used in generateVertices.
             for (int i = 0; i < vpn.Count(); i += 3)
             {
                 //https://stackoverflow.com/questions/19350792/calculate-normal-of-a-single-triangle-in-3d-space
@@ -668,7 +668,7 @@ namespace TellaNo
                 vpn[i + 2].Normal = normal;
 
                 // The outline copy keeps the same positions and slot numbers as vpn. This lets
-                // outlineIndices, built against vpn slots in generateCube, address outlineVpn
+                // outlineIndices, built against vpn slots in generateVertices, address outlineVpn
                 // directly. Only the colour, black, and the zero normal differ.
                 outlineVpn[i] = new VertexPositionNormal(vpn[i].Position, Vector3.Zero, Color.Black);
                 outlineVpn[i + 1] = new VertexPositionNormal(vpn[i + 1].Position, Vector3.Zero, Color.Black);
@@ -691,7 +691,7 @@ namespace TellaNo
         public void CopyToBuffers(GraphicsDevice device)
         {
             // The buffer sizes come from the arrays themselves, so they follow any change in
-            // vertex count made in generateCube.
+            // vertex count made in generateVertices.
             vb = new VertexBuffer(device, typeof(VertexPositionNormal), vpn.Count(), BufferUsage.WriteOnly);
             vb.SetData(vpn);
             vbLines = new VertexBuffer(device, typeof(VertexPositionNormal), outlineVpn.Count(), BufferUsage.WriteOnly);
