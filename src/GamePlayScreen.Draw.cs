@@ -1553,15 +1553,15 @@ namespace TellaNo
                 // so hudRectangle is in window coordinates, not relative to the vehicle's own
                 // view.
                 ScreenManager.SpriteBatch.Begin();
-                foreach (Vehicle bawss in VehicleList)
+                foreach (Vehicle vehicle in VehicleList)
                 {
                     // Only vehicles not in third-person view get this overlay. Third-person
                     // vehicles get the crosshair drawn in their own view instead.
-                    if (!bawss.thirdPerson)
+                    if (!vehicle.thirdPerson)
                     {
                         // The texture is tinted Red, one rectangle per first-person vehicle, all
                         // in this single batch.
-                        ScreenManager.SpriteBatch.Draw(hud, bawss.hudRectangle, Color.Red);
+                        ScreenManager.SpriteBatch.Draw(hud, vehicle.hudRectangle, Color.Red);
                     }
                 }
 

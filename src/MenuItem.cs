@@ -51,7 +51,7 @@ namespace TellaNo
 
         // making the text look better and having it glow instead of being flat
         // this part makes the shadow seen in menu text
-        Color color2 = Color.Black;
+        Color shadowColor = Color.Black;
         // this part makes the glow in menu text
         Color color = new Color();
         // making the text grow on selection
@@ -182,7 +182,7 @@ namespace TellaNo
             Vector2 offset = new Vector2(0f, the_font.LineSpacing / 2);
 
             //Drawing shadow to make it look better
-            spriteBatch.DrawString(the_font, text, temp_position + new Vector2(0, 2), color2, 0, offset, scale, SpriteEffects.None, 0);
+            spriteBatch.DrawString(the_font, text, temp_position + new Vector2(0, 2), shadowColor, 0, offset, scale, SpriteEffects.None, 0);
             // Draw text, centered on the middle of the line, to make the menu item
             spriteBatch.DrawString(the_font, text, temp_position, color, 0, offset, scale,SpriteEffects.None, 0);
             

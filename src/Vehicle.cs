@@ -70,7 +70,7 @@ namespace TellaNo
         Matrix frustumProjection;
 
         //Misc Private Variables for time 
-        private int Timer = 0;
+        private int textTimer = 0;
         private double lastBulletTime;
         private double lastTrailTime;
 
@@ -117,21 +117,21 @@ namespace TellaNo
             {
                 // Counts updates, not milliseconds. Over updates 1 to 29 the text gains 6.38
                 // radians (about one turn) and 0.87 scale. It then holds until update 91.
-                Timer++; //"Timer" increments every update, so effectively is time.
+                textTimer++; //"textTimer" increments every update, so effectively is time.
 
                 //start spinning
-                if(Timer < 30)
+                if(textTimer < 30)
                 {
                     textRotation += .22f;
                     textScale += .03f;
                 }
 
                 //end spinning
-                if (Timer > 90)
+                if (textTimer > 90)
                 {
                     // Reset so the next message starts spinning from zero size and angle.
                     currentTextState = noTextState;
-                    Timer = 0;
+                    textTimer = 0;
                     textRotation = 0;
                     textScale = 0;
                 }
