@@ -67,7 +67,8 @@ namespace TellaNo
 // data for the object
         public HelicopterModel(GraphicsDevice device, int p)
         {
-            // Set first because selectColor reads player while generateVertices builds the vertices.
+            // Set first because selectColor reads player while generateVertices builds the
+            // vertices.
             player = p;
             world = Matrix.CreateWorld(Vector3.Zero, Vector3.Forward, Vector3.Up);
             basicEffect = new BasicEffect(device);

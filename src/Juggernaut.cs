@@ -258,8 +258,8 @@ namespace TellaNo
                 position -= downVector;
                 position += newVelocity * seconds;
 
-                // rollRate and pitchRate start at zero each frame, so during a crash they always end
-                // up as 0.05 and 0.01, a fixed spin per frame.
+                // rollRate and pitchRate start at zero each frame, so during a crash they always
+                // end up as 0.05 and 0.01, a fixed spin per frame.
                 if (rollRate < .5f)
                     rollRate += .05f;
                 if (pitchRate < .5f)

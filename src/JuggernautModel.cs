@@ -29,13 +29,13 @@ namespace TellaNo
         // Player 1 or 2
         public int player;
         /// <summary>
-        /// Stays empty until generateVertices fills it. Draw and CopyToBuffers read its length, so they
-        /// must run after construction.
+        /// Stays empty until generateVertices fills it. Draw and CopyToBuffers read its length, so
+        /// they must run after construction.
         /// </summary>
         VertexPositionNormal[] vpn = new VertexPositionNormal[0];
         /// <summary>
-        /// Filled by generateNormals, not by generateVertices. It has the same length and order as vpn,
-        /// so outlineIndices address both arrays alike.
+        /// Filled by generateNormals, not by generateVertices. It has the same length and order as
+        /// vpn, so outlineIndices address both arrays alike.
         /// </summary>
         VertexPositionNormal[] outlineVpn = new VertexPositionNormal[0];
 

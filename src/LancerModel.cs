@@ -663,8 +663,9 @@ namespace TellaNo
         }
 
         /// <summary>
-        /// The buffers are sized from the current arrays, so generateVertices and generateNormals must
-        /// have run first. Calling this again creates new buffers instead of reusing the old ones.
+        /// The buffers are sized from the current arrays, so generateVertices and generateNormals
+        /// must have run first. Calling this again creates new buffers instead of reusing the old
+        /// ones.
         /// </summary>
         public void CopyToBuffers(GraphicsDevice device)
         {
