@@ -74,6 +74,9 @@ namespace TellaNo
         //The shader used for drawing the planet
         Effect shader;
 
+        //Draws lines in place of filled triangles, for the vehicles' wireframe toggle
+        RasterizerState wireFrameState = new RasterizerState { CullMode = CullMode.None, FillMode = FillMode.WireFrame };
+
         //Vector to hold position of light source
         Vector3 lightPos;
 
@@ -1435,8 +1438,8 @@ namespace TellaNo
             g.SetVertexBuffer(vbPlanet);
             g.DepthStencilState = DepthStencilState.Default;
             // Culling is off because the dome is seen from inside, and islands are seen from both
-            // above and below.
-            g.RasterizerState = RasterizerState.CullNone;
+            // above and below. Wireframe draws the same triangles as lines.
+            g.RasterizerState = wireFrame ? wireFrameState : RasterizerState.CullNone;
             g.Indices = ibPlanet;
 
             shader.CurrentTechnique = shader.Techniques["Simplest"];

@@ -1,5 +1,6 @@
 using System.Linq;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Xunit;
 
 namespace TellaNo.Tests
@@ -29,6 +30,19 @@ namespace TellaNo.Tests
                 // vertices, which carry its own normal and colour.
                 short[] indices = manager.Planet.planetIndices;
                 Assert.All(Enumerable.Range(0, indices.Length), i => Assert.Equal(i, (ushort)indices[i]));
+            });
+        }
+
+        [Fact]
+        public void WireframeDrawsThePlanetAsLinesUntilItIsTurnedOff()
+        {
+            TestGame.Run((game, manager) =>
+            {
+                manager.newPlanet(false);
+                manager.Planet.Draw(game.GraphicsDevice, Matrix.Identity, Matrix.Identity, true, 0);
+                Assert.Equal(FillMode.WireFrame, game.GraphicsDevice.RasterizerState.FillMode);
+                manager.Planet.Draw(game.GraphicsDevice, Matrix.Identity, Matrix.Identity, false, 0);
+                Assert.Equal(FillMode.Solid, game.GraphicsDevice.RasterizerState.FillMode);
             });
         }
 
